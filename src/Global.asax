@@ -1,0 +1,1 @@
+<%@ Application Inherits="TelerikMvcApplication1.MvcApplication" Language="C#" %>
