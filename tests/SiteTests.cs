@@ -1,11 +1,13 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Web.Script.Serialization;
 using Xunit;
@@ -47,6 +49,12 @@ namespace TelerikMvcApplication1.Tests
                 return client.DownloadString(Url + path);
         }
 
+        public string Post(string path, NameValueCollection fields)
+        {
+            using (var client = new WebClient())
+                return Encoding.UTF8.GetString(client.UploadValues(Url + path, fields));
+        }
+
         public void Dispose()
         {
             Process.Start("kill", "-TERM " + process.Id).WaitForExit();
@@ -71,6 +79,28 @@ namespace TelerikMvcApplication1.Tests
             Assert.Equal(new[] { "Service 0", "Service 1", "Service 2", "Service 3" }, items.Select(i => i["ServiceName"]));
             Assert.Single(items.Select(i => i["TicketGuid"]).Distinct());
             Assert.All(items, i => Assert.Equal(2, ((ArrayList)i["ChildItems"]).Count));
+        }
+
+        [Fact]
+        public void TicketPageShowsHeaderTypeAndEachServiceItemWithItsCharges()
+        {
+            var page = site.Get("/Home/Index?type=rig");
+
+            Assert.Contains("Ticket 10002", page);
+            Assert.Contains("Type: rig", page);
+            Assert.Contains("value=\"Service 3\"", page);
+            Assert.Contains("<td>ChildItem 1-3</td><td>100</td><td>per feet</td>", page);
+            Assert.Contains("<td>ChildItem 2-3</td><td>1</td><td>job</td>", page);
+        }
+
+        [Theory]
+        [InlineData("/Home/InsertServiceItem")]
+        [InlineData("/Home/UpdateServiceItem")]
+        public void ServiceItemFormsAnswerWithTheTicketPage(string path)
+        {
+            var page = site.Post(path, new NameValueCollection { { "ServiceName", "Service 9" }, { "BookPrice", "12.5" }, { "RowIndex", "0" } });
+
+            Assert.Contains("Ticket 10002", page);
         }
 
         [Fact]
