@@ -8,6 +8,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Web.Script.Serialization;
 using Xunit;
@@ -101,6 +102,46 @@ namespace TelerikMvcApplication1.Tests
             var page = site.Post(path, new NameValueCollection { { "ServiceName", "Service 9" }, { "BookPrice", "12.5" }, { "RowIndex", "0" } });
 
             Assert.Contains("Ticket 10002", page);
+        }
+
+        private const string Employee = "1b4e28ba-2fa1-11d2-883f-0016d3cca427";
+
+        private static string EmployeeGuidOf(string page)
+        {
+            return Regex.Match(page, "id=\"EmployeeGuid\" name=\"EmployeeGuid\" type=\"text\" value=\"([^\"]*)\"").Groups[1].Value;
+        }
+
+        [Fact]
+        public void EditPageShowsEmployeeBonusesPriceBooksRolesAndActivities()
+        {
+            var page = site.Get("/Home/EditUser/" + Employee);
+
+            Assert.Equal(Employee, EmployeeGuidOf(page));
+            Assert.Contains("value=\"noone@nowhere.example\"", page);
+            Assert.Contains("value=\"0000-00000\"", page);
+            Assert.Matches("Sr\\. Person(.|\\n)*value=\"5\\.00\"(.|\\n)*Jr\\. Person(.|\\n)*value=\"2\\.50\"(.|\\n)*Middle Person(.|\\n)*value=\"150\"(.|\\n)*Day Rate", page);
+            Assert.Matches("name=\"PriceBookGuids\" type=\"checkbox\" value=\"[-0-9a-f]{36}\" />Price Book 1.*Price Book 3.*Price Book 2", page);
+            Assert.Matches("value=\"Role1\" />Role1.*value=\"Role2\" />Role2.*value=\"Role3\" />Role3", page);
+            Assert.Equal(3, Regex.Matches(page, "name=\"EmployeeActivities\" type=\"checkbox\" value=\"[-0-9a-f]{36}\"").Count);
+        }
+
+        [Theory]
+        [InlineData("/Home/InsertBonusInfo")]
+        [InlineData("/Home/UpdateBonusInfo")]
+        [InlineData("/Home/DetailBonusInfo")]
+        public void BonusFormsAnswerWithTheEditPageOfThePostedEmployee(string path)
+        {
+            var page = site.Post(path, new NameValueCollection { { "EmployeeGuid", Employee }, { "Title", "Sr. Person" }, { "BonusRate", "5.00" } });
+
+            Assert.Equal(Employee, EmployeeGuidOf(page));
+        }
+
+        [Fact]
+        public void BonusPostWithoutEmployeeAnswersWithANewOne()
+        {
+            var page = site.Post("/Home/InsertBonusInfo", new NameValueCollection { { "Title", "Sr. Person" } });
+
+            Assert.NotEqual(default(Guid), Guid.Parse(EmployeeGuidOf(page)));
         }
 
         [Fact]

@@ -102,20 +102,19 @@ namespace TelerikMvcApplication1.Controllers
         }
 
         /// <summary>
-        /// Loads the employee for Id and renders it. When reached from a bonus action, View() still
-        /// takes its view name from the route's action value, so the view resolved is the one named
-        /// for that posted action.
+        /// Loads the employee for Id and renders it. The EditUser view is named, so a bonus action
+        /// that calls this answers with the edit page too.
         /// </summary>
         public ActionResult EditUser(Guid Id)
         {
             WirelineUser employeedetail = WirelineUser.GetWirelineUser(Id);
             SetEditViewBag(employeedetail);
-            return View(employeedetail);
+            return View("EditUser", employeedetail);
         }
 
         /// <summary>
-        /// Builds three activity GUIDs, three price book entries and three role names for the edit
-        /// page.
+        /// Builds three activity GUIDs, three price book entries and three role names and puts them
+        /// into ViewBag for the edit page.
         /// </summary>
         private void SetEditViewBag(WirelineUser employeedetail)
         {
@@ -129,6 +128,9 @@ namespace TelerikMvcApplication1.Controllers
                                            new PriceBookDefinition { PriceBookGuid=Guid.NewGuid(), PriceBookName="Price Book 2"}
                                        };
             var roles = new List<string>{ "Role1", "Role2", "Role3"};
+            ViewBag.EmployeeActivities = employeeActivities;
+            ViewBag.PriceBookGuids = priceBookGuids;
+            ViewBag.Roles = roles;
         }
        
         #endregion
