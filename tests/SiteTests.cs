@@ -41,6 +41,7 @@ namespace TelerikMvcApplication1.Tests
             {
                 try { Get("/Home/About"); return; }
                 catch (WebException) when (tries < 300 && !process.HasExited) { Thread.Sleep(1000); }
+                catch { Dispose(); throw; }
             }
         }
 
