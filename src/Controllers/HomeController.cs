@@ -243,9 +243,8 @@ namespace TelerikMvcApplication1.Controllers
         public List<ServicesItem> GetServiceItems(Guid ticketGuid, Guid priceBookGuid)
         {
             var serviceItems = new List<ServicesItem>();
-            // One GUID is made per call. It becomes LineItemId on all four items and is passed to
-            // GetChildItems as the parent id, so every child in the result shares the same
-            // ParentLineItemId.
+            // Each item gets a new GUID as its LineItemId, which is passed to GetChildItems as the
+            // parent id, so each item's two children carry it as their ParentLineItemId.
             var lineitemguid = Guid.NewGuid();
             serviceItems.Add(new ServicesItem
                                  {
@@ -266,6 +265,7 @@ namespace TelerikMvcApplication1.Controllers
                                      TicketGuid = ticketGuid,
                                       ChildItems = GetChildItems(lineitemguid, "0", priceBookGuid, 0, ticketGuid)
                                  });
+            lineitemguid = Guid.NewGuid();
             serviceItems.Add(new ServicesItem
                                   {
                                      BookPrice = 10,
@@ -288,6 +288,7 @@ namespace TelerikMvcApplication1.Controllers
 
             // The string and int arguments follow RowIndex. For example, RowIndex 2 passes "2" and
             // 2, which gives children named ChildItem 1-2 and ChildItem 2-2.
+            lineitemguid = Guid.NewGuid();
             serviceItems.Add(new ServicesItem
             {
                 BookPrice = 10,
@@ -307,6 +308,7 @@ namespace TelerikMvcApplication1.Controllers
                 TicketGuid = ticketGuid,
                 ChildItems = GetChildItems(lineitemguid, "2", priceBookGuid, 2, ticketGuid)
             });
+            lineitemguid = Guid.NewGuid();
             serviceItems.Add(new ServicesItem
             {
                 BookPrice = 10,
