@@ -34,15 +34,16 @@ namespace TelerikMvcApplication1.Controllers
         #region Employee Bonus
 
         /// <summary>
-        /// Model binding fills info from the posted form. When the posted EmployeeGuid is
-        /// default(Guid), a new GUID takes its place, so EditUser always receives a non-default id.
+        /// Model binding fills info from the posted form. When it is not valid, EditUser shows the
+        /// posted employee with the errors. Otherwise a default(Guid) EmployeeGuid is replaced with
+        /// a new GUID, so EditUser receives a non-default id.
         /// </summary>
         [HttpPost]
         public ActionResult InsertBonusInfo(EmployeeBonusInfo info)
         {
             if(!TryValidateModel(info))
             {
-                
+                return EditUser(info.EmployeeGuid);
             }
             if(info.EmployeeGuid == default(Guid))
             {
@@ -53,15 +54,15 @@ namespace TelerikMvcApplication1.Controllers
             return EditUser(info.EmployeeGuid);
         }
         /// <summary>
-        /// Same steps as InsertBonusInfo: a default EmployeeGuid is replaced with a new GUID before
-        /// EditUser is called.
+        /// Same steps as InsertBonusInfo: when valid, a default EmployeeGuid is replaced with a new
+        /// GUID before EditUser is called.
         /// </summary>
         [HttpPost]
         public ActionResult UpdateBonusInfo(EmployeeBonusInfo info)
         {
             if (!TryValidateModel(info))
             {
-
+                return EditUser(info.EmployeeGuid);
             }
             if (info.EmployeeGuid == default(Guid))
             {
@@ -70,14 +71,15 @@ namespace TelerikMvcApplication1.Controllers
             return EditUser(info.EmployeeGuid);
         }
         /// <summary>
-        /// Same steps as InsertBonusInfo, ending in EditUser with a non-default employee id.
+        /// Same steps as InsertBonusInfo, ending in EditUser with a non-default employee id when
+        /// the posted info is valid.
         /// </summary>
         [HttpPost]
         public ActionResult DetailBonusInfo(EmployeeBonusInfo info)
         {
             if (!TryValidateModel(info))
             {
-
+                return EditUser(info.EmployeeGuid);
             }
             if (info.EmployeeGuid == default(Guid))
             {
