@@ -99,7 +99,7 @@ namespace TelerikMvcApplication1.Models
             });
             resultList.Add(new EmployeeBonusInfo
             {
-                BonusRate = (decimal)150,
+                BonusRate = 150m,
                 EmployeeGuid = employeeGuid,
                 EmployeeTitleXrefId = Guid.Parse("1FC8E880-1DB0-48D8-8C68-BB6B92B940F9"),
                 FirstName = "Me",
